@@ -15,6 +15,7 @@ namespace A1_Changelog_Model.Enums
         A1Aktionen = 8,
         A1BildungspartnerCampus = 9,
         A1DMS = 10,
-        A1AzubiBackend = 11
+        A1AzubiBackend = 11,
+        A1CampusApp = 12
     }
 }
