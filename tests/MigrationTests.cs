@@ -33,6 +33,15 @@ public class MigrationTests
     }
 
     [Fact]
+    public void History_links_change_entries_to_Os_through_IdOs()
+    {
+        using var db = SqlServerContext();
+        var script = db.GetService<IMigrator>().GenerateScript();
+        Assert.Contains("ALTER TABLE [ChangeLog] DROP COLUMN [IdOsNavigationIdOs];", script);
+        Assert.Contains("ADD CONSTRAINT [FK_ChangeLog_Os] FOREIGN KEY ([IdOs]) REFERENCES [Os] ([idOs]);", script);
+    }
+
+    [Fact]
     public void History_rolls_back_to_the_empty_database()
     {
         using var db = SqlServerContext();

@@ -45,9 +45,6 @@ namespace A1_Changelog_Model.Migrations
                     b.Property<int?>("IdOs")
                         .HasColumnType("int");
 
-                    b.Property<int?>("IdOsNavigationIdOs")
-                        .HasColumnType("int");
-
                     b.Property<int?>("IdSoftware")
                         .IsRequired()
                         .HasColumnType("int");
@@ -76,7 +73,7 @@ namespace A1_Changelog_Model.Migrations
 
                     b.HasKey("Id");
 
-                    b.HasIndex("IdOsNavigationIdOs");
+                    b.HasIndex("IdOs");
 
                     b.HasIndex("IdSoftware");
 
@@ -741,7 +738,8 @@ namespace A1_Changelog_Model.Migrations
                 {
                     b.HasOne("A1_Changelog_Model.Os", "IdOsNavigation")
                         .WithMany("ChangeLog")
-                        .HasForeignKey("IdOsNavigationIdOs");
+                        .HasForeignKey("IdOs")
+                        .HasConstraintName("FK_ChangeLog_Os");
 
                     b.HasOne("A1_Changelog_Model.Software", "IdSoftwareNavigation")
                         .WithMany("ChangeLog")
